@@ -38,11 +38,11 @@ public class TText : MonoBehaviour
             break;            
             
                 case 0:
-                arro.rotation.eulerAngles.Set(0,0,-90);
+                arro.rotation = Quaternion.Euler(0,0,-90);
             break;
 
             case 1:
-                arro.rotation.eulerAngles.Set(0,0,180);
+                arro.rotation = Quaternion.Euler(0,0,180);
             break;
         }
     }

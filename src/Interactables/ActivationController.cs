@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ActivationController : MonoBehaviour
+{
+    public bool Activated;
+}
