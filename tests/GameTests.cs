@@ -54,9 +54,9 @@ public class GameTests
         AssertButton(game.buttonPositionB, true);
         game.Frame("2.5");
         game.Frame("2.5 E");
+        game.Frame("3");
+        AssertButton(game.buttonPositionB, true);
         game.Frame("2.4");
         AssertButton(game.buttonPositionA, false);
-        game.Frame("4");
-        AssertButton(game.buttonPositionB, true);
     }
 }
