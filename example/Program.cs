@@ -1,4 +1,4 @@
-// Does Unity's part: builds the scene, then runs a frame for each input line ("3.5 E": the player's x and the keys that go down).
+// Does Unity's part: builds the scene, then runs a frame for each input line.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +8,7 @@ using UnityEngine.UI;
 
 public class Program
 {
-    public GameObject player = new GameObject(), label = new GameObject(), button = new GameObject(), shadow = new GameObject();
+    public GameObject player = new GameObject(), label = new GameObject(), button = new GameObject(), shadow = new GameObject(), arrow = new GameObject();
     public ActivationController AC = new GameObject().AddComponent<ActivationController>();
     public Vector3 buttonPositionA = new Vector3(0, 0.2f, 0), buttonPositionB = new Vector3();
     private List<MonoBehaviour> scripts = new List<MonoBehaviour>();
@@ -17,6 +17,7 @@ public class Program
         player.tag = "Player";
         label.AddComponent<RectTransform>();
         label.AddComponent<Text>();
+        arrow.AddComponent<RectTransform>().parent = label.transform;
         Add<TText>(label);
         Add<Uniformscaler>(new GameObject());
         GameObject buttonBase = new GameObject();
@@ -50,7 +51,7 @@ public class Program
         player.transform.localPosition = new Vector3(float.Parse(words[0]), 0, 0);
         Input.keysDown = words.Skip(1).Select(Enum.Parse<KeyCode>).ToHashSet();
         scripts.ForEach(script => Call(script, "Update"));
-        return $"{label.GetComponent<Text>().text}  arrow {label.transform.rotation}  button {button.transform.localPosition}  shadow {shadow.activeSelf}  activated {AC.Activated}";
+        return $"{label.GetComponent<Text>().text}  arrow {arrow.transform.rotation}  button {button.transform.localPosition}  shadow {shadow.activeSelf}  activated {AC.Activated}";
     }
 
     public static void Main(){

@@ -48,7 +48,6 @@ namespace UnityEngine
         public GameObject gameObject;
         public Transform transform => gameObject.transform;
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-        public T GetComponentInChildren<T>() where T : Component => GetComponent<T>() ?? transform.children.Select(c => c.GetComponentInChildren<T>()).FirstOrDefault(c => c != null);
     }
 
     public class MonoBehaviour : Component {}
@@ -60,6 +59,7 @@ namespace UnityEngine
         public List<Transform> children = new List<Transform>();
         private Transform p;
         public Transform parent { get => p; set { p = value; value.children.Add(this); } }
+        public Transform GetChild(int index) => children[index];
         public Vector3 position => p == null ? localPosition : new Vector3(p.position.x + localPosition.x, p.position.y + localPosition.y, p.position.z + localPosition.z);
     }
 

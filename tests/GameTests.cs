@@ -17,11 +17,13 @@ public class GameTests
     }
 
     [Fact]
-    public void ArrowTurnsByHowFarThePlayerMoved(){
+    public void ArrowTurnsByWhichWayThePlayerMoved(){
         game.Frame("0");
-        Assert.Equal(Quaternion.Euler(0, 0, -90), game.label.transform.rotation);
+        Assert.Equal(Quaternion.Euler(0, 0, -90), game.arrow.transform.rotation);
         game.Frame("1");
-        Assert.Equal(Quaternion.Euler(0, 0, 180), game.label.transform.rotation);
+        Assert.Equal(Quaternion.Euler(0, 0, 180), game.arrow.transform.rotation);
+        game.Frame("0");
+        Assert.Equal(new Quaternion(), game.arrow.transform.rotation);
     }
 
     [Fact]

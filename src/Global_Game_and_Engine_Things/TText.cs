@@ -14,7 +14,7 @@ public class TText : MonoBehaviour
     {
         text = GetComponent<Text>();
         player = GameObject.FindGameObjectWithTag("Player");
-        arro = GetComponentInChildren<RectTransform>();
+        arro = (RectTransform)transform.GetChild(0);
     }
 
     // Update is called once per frame
@@ -32,7 +32,7 @@ public class TText : MonoBehaviour
 
         previousNumber = player.transform.position.x;
 
-        switch(Mathf.RoundToInt(Mathf.Abs(direction))){
+        switch(Mathf.RoundToInt(direction)){
             case -1:
                 arro.rotation = new Quaternion(0,0,0,0);
             break;            
