@@ -7,14 +7,14 @@ public class TText : MonoBehaviour
     private GameObject player;
     private Text text;
     private float previousNumber;
-    private RectTransform arro;
+    private RectTransform arrow;
 
     // Start is called before the first frame update
     void Start()
     {
         text = GetComponent<Text>();
         player = GameObject.FindGameObjectWithTag("Player");
-        arro = (RectTransform)transform.GetChild(0);
+        arrow = (RectTransform)transform.GetChild(0);
     }
 
     // Update is called once per frame
@@ -34,15 +34,15 @@ public class TText : MonoBehaviour
 
         switch(Mathf.RoundToInt(direction)){
             case -1:
-                arro.rotation = new Quaternion(0,0,0,0);
+                arrow.rotation = new Quaternion(0,0,0,0);
             break;            
             
                 case 0:
-                arro.rotation = Quaternion.Euler(0,0,-90);
+                arrow.rotation = Quaternion.Euler(0,0,-90);
             break;
 
             case 1:
-                arro.rotation = Quaternion.Euler(0,0,180);
+                arrow.rotation = Quaternion.Euler(0,0,180);
             break;
         }
     }
